@@ -644,9 +644,10 @@ namespace PrideVo
         // function for displaying the k,w,a, and b values
         public static string displayValues()
         {
-            // Unlike CalculateSum, this never includes parking switch, X or Ka, whatever the
-            // build.
+            // As in CalculateSum, parking switch, X and Ka count outside the SHIFTER_PRO build.
             int kValue = settings.radarWarningEnableK + settings.parkingSensorSensitivity + settings.frontRearAlert;
+            if (Globals.getAppBuild() != "SHIFTER_PRO")
+                kValue += settings.parkingSwitch_k + settings.radarWarningEnableX + settings.radarWarningEnableKa;
             int wValue = settings.enableNJL_101_103 +
                 settings.unknownGunAlert +
                 settings.laserDetectOnly +

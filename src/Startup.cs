@@ -165,10 +165,7 @@ namespace PrideVo
                         }
                         if (line.Contains("comPort="))
                         {
-                            // comPort here is this instance's field, which is empty in this
-                            // constructor, so updating the firmware or voice path also blanks the
-                            // stored port.
-                            iniContents.Append("comPort=" + comPort + "\r\n");
+                            iniContents.Append(line + "\r\n");
                         }
                         if (line.Contains("useStatic="))
                         {
@@ -192,7 +189,7 @@ namespace PrideVo
                         }
                         if (line.Contains("comPort="))
                         {
-                            iniContents.Append("comPort=" + comPort + "\r\n");
+                            iniContents.Append(line + "\r\n");
                         }
                         if (line.Contains("useStatic="))
                         {
