@@ -24,6 +24,9 @@ namespace PrideVo
         public ConnectDeviceForm(PrideVo form)
         {
             InitializeComponent();
+            // Mono closes a modal form as soon as a clicked button's DialogResult (set here by
+            // CancelButton too) reaches it, before btn_Cancel_Click runs; that handler closes it.
+            this.btn_Cancel.DialogResult = DialogResult.None;
             if (Globals.getAppBuild() == "SHIFTER_PRO")
             {
                 this.Text = "Waiting for ShifterPro";
