@@ -40,6 +40,10 @@ namespace PrideVo
                 MessageBox.Show(exc.Message);
                 return false;
             }
+            finally
+            {
+                ping.Dispose();
+            }
 
             return connected;
         }

@@ -42,13 +42,12 @@ namespace PrideVo
 
                 ushort vid = new ushort();
                 CPPDLLWrapper.getDeviceVid(devRef, ref vid);
-                // Hex without padding, for example 0x0403 becomes "403", and this text goes
-                // straight into the registry key name.
-                deviceVid = vid.ToString("X");
+                // Four hex digits, as in the registry key name: 0x0403 becomes "0403".
+                deviceVid = vid.ToString("X4");
 
                 ushort pid = new ushort();
                 CPPDLLWrapper.getDevicePid(devRef, ref pid);
-                devicePid = pid.ToString("X");
+                devicePid = pid.ToString("X4");
 
                 System.Text.StringBuilder serialNum = new System.Text.StringBuilder();
                 byte serialNumLength = 0;
@@ -57,14 +56,16 @@ namespace PrideVo
                 CPPDLLWrapper.getSerialNum(devRef, serialNum, ref serialNumLength, true);
                 deviceSerialNum = serialNum.ToString();
 
-                // The handle is closed here only on success; if a call above throws, close is
-                // skipped.
-                CPPDLLWrapper.close(devRef);
-
             }
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                // Closed whether or not a call above throws, once open has given a handle.
+                if (devRef != IntPtr.Zero)
+                    CPPDLLWrapper.close(devRef);
             }
 
         }

@@ -105,14 +105,14 @@ namespace PrideVo
                 String voicePathStr = iniTextFile.ReadLine();
                 String comPortStr = iniTextFile.ReadLine();
                 String useStaticStr = iniTextFile.ReadLine();
+                // Closed before the lines are cut, so a short file does not leave it open.
+                iniTextFile.Close();
                 // Text after the first '='. A line with no '=' gives IndexOf -1 and so the whole
                 // line. A missing line gives null, which throws, and that is silently ignored.
                 firmwarePath = firmwarePathStr.Substring(firmwarePathStr.IndexOf('=') + 1, firmwarePathStr.Length - (firmwarePathStr.IndexOf('=') + 1));
                 voicePath = voicePathStr.Substring(voicePathStr.IndexOf('=') + 1, voicePathStr.Length - (voicePathStr.IndexOf('=') + 1));
                 comPort = comPortStr.Substring(comPortStr.IndexOf('=') + 1, comPortStr.Length - (comPortStr.IndexOf('=') + 1));
                 useStaticChecked = useStaticStr.Substring(useStaticStr.IndexOf('=') + 1, useStaticStr.Length - (useStaticStr.IndexOf('=') + 1));
-                // Skipped when an exception is thrown above, so the reader is then left open.
-                iniTextFile.Close();
             }
             catch (System.IO.FileNotFoundException)
             {

@@ -1,7 +1,8 @@
 /* Stand-in for the CP210x bridge maker's manufacturing library (CP210xManufacturing.dll), built as
  * libCP210xManufacturing.so for Mono. It holds the six calls CPPDLLWrapper imports, for one attached
- * bridge with VID 0x10C4, PID 0xEA60 and the serial number in the environment variable
- * CP210X_SERIAL; without that variable no bridge is attached. Every call returns 0 on success. */
+ * bridge with VID 0x10C4 (or the hex VID in CP210X_VID), PID 0xEA60 and the serial number in the
+ * environment variable CP210X_SERIAL; without that variable no bridge is attached. Every call
+ * returns 0 on success. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -32,7 +33,7 @@ int CP210x_GetDeviceVid(void *handle, uint16_t *vid)
 {
     if (handle != BRIDGE)
         return NOT_FOUND;
-    *vid = 0x10C4;
+    *vid = getenv("CP210X_VID") ? (uint16_t)strtoul(getenv("CP210X_VID"), NULL, 16) : 0x10C4;
     return 0;
 }
 

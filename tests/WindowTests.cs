@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using NUnit.Framework;
 
 namespace PrideVo.Tests
@@ -44,6 +45,24 @@ namespace PrideVo.Tests
         {
             Assert.AreEqual("/dev/ttyUSB0", SerialPortList.USBVirtualComPort);
             Assert.AreEqual("/dev/ttyUSB0", Find<ComboBox>("cmb_Port").SelectedItem);
+        }
+
+        [Test]
+        public void StartPreselectsABridgeWithALowVendorID()
+        {
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Enum\USB\VID_0403&PID_EA60\PV0001\Device Parameters", "PortName", "/dev/ttyUSB0");
+            Environment.SetEnvironmentVariable("CP210X_VID", "0403");
+            try
+            {
+                window.Close();
+                window = new PrideVo();
+                Assert.AreEqual("/dev/ttyUSB0", Find<ComboBox>("cmb_Port").SelectedItem);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CP210X_VID", null);
+                Registry.LocalMachine.DeleteSubKeyTree(@"SYSTEM\CurrentControlSet\Enum\USB\VID_0403&PID_EA60");
+            }
         }
 
         [Test]
