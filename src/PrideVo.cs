@@ -413,9 +413,9 @@ namespace PrideVo
             this.pictureBox_Logo.Location = new Point(12, 12);
             this.pictureBox_Logo.Name = "pictureBox_Logo";
             this.pictureBox_Logo.Size = new Size(200, 60);
-this.pictureBox_Logo.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox_Logo.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox_Logo.TabIndex = 0;
-this.pictureBox_Logo.TabStop = false;
+            this.pictureBox_Logo.TabStop = false;
             // 
             // label_Port
             // 
@@ -431,8 +431,8 @@ this.pictureBox_Logo.TabStop = false;
             this.cmb_Port.Location = new Point(270, 12);
             this.cmb_Port.Name = "cmb_Port";
             this.cmb_Port.Size = new Size(121, 21);
-this.cmb_Port.DropDownStyle = ComboBoxStyle.DropDownList;
-this.cmb_Port.FormattingEnabled = true;
+            this.cmb_Port.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmb_Port.FormattingEnabled = true;
             this.cmb_Port.TabIndex = 2;
             // 
             // chk_Static
@@ -444,16 +444,16 @@ this.cmb_Port.FormattingEnabled = true;
             this.chk_Static.TabIndex = 3;
             this.chk_Static.Text = "Static port";
             this.chk_Static.UseVisualStyleBackColor = true;
-this.chk_Static.CheckedChanged += new EventHandler(this.chk_Static_CheckedChanged);
+            this.chk_Static.CheckedChanged += new EventHandler(this.chk_Static_CheckedChanged);
             // 
             // pictureBox_Status
             // 
             this.pictureBox_Status.Location = new Point(651, 12);
             this.pictureBox_Status.Name = "pictureBox_Status";
             this.pictureBox_Status.Size = new Size(24, 24);
-this.pictureBox_Status.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox_Status.SizeMode = PictureBoxSizeMode.Zoom;
             this.pictureBox_Status.TabIndex = 4;
-this.pictureBox_Status.TabStop = false;
+            this.pictureBox_Status.TabStop = false;
             // 
             // btn_Connect
             // 
@@ -463,29 +463,29 @@ this.pictureBox_Status.TabStop = false;
             this.btn_Connect.TabIndex = 5;
             this.btn_Connect.Text = "Connect";
             this.btn_Connect.UseVisualStyleBackColor = true;
-this.btn_Connect.Click += new EventHandler(this.btn_Connect_Click);
+            this.btn_Connect.Click += new EventHandler(this.btn_Connect_Click);
             // 
             // btn_Disconnect
             // 
             this.btn_Disconnect.Location = new Point(330, 45);
             this.btn_Disconnect.Name = "btn_Disconnect";
             this.btn_Disconnect.Size = new Size(90, 23);
-this.btn_Disconnect.Enabled = false;
+            this.btn_Disconnect.Enabled = false;
             this.btn_Disconnect.TabIndex = 6;
             this.btn_Disconnect.Text = "Disconnect";
             this.btn_Disconnect.UseVisualStyleBackColor = true;
-this.btn_Disconnect.Click += new EventHandler(this.btn_Disconnect_Click);
+            this.btn_Disconnect.Click += new EventHandler(this.btn_Disconnect_Click);
             // 
             // btn_Write
             // 
             this.btn_Write.Location = new Point(430, 45);
             this.btn_Write.Name = "btn_Write";
             this.btn_Write.Size = new Size(90, 23);
-this.btn_Write.Enabled = false;
+            this.btn_Write.Enabled = false;
             this.btn_Write.TabIndex = 7;
             this.btn_Write.Text = "Write";
             this.btn_Write.UseVisualStyleBackColor = true;
-this.btn_Write.Click += new EventHandler(this.btn_Write_Click);
+            this.btn_Write.Click += new EventHandler(this.btn_Write_Click);
             // 
             // label_Version
             // 
@@ -590,7 +590,7 @@ this.btn_Write.Click += new EventHandler(this.btn_Write_Click);
             // num_SIAP
             // 
             this.num_SIAP.Location = new Point(80, 23);
-this.num_SIAP.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.num_SIAP.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.num_SIAP.Name = "num_SIAP";
             this.num_SIAP.Size = new Size(65, 20);
             this.num_SIAP.TabIndex = 18;
@@ -607,7 +607,7 @@ this.num_SIAP.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             // num_SIArt
             // 
             this.num_SIArt.Location = new Point(80, 50);
-this.num_SIArt.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.num_SIArt.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.num_SIArt.Name = "num_SIArt";
             this.num_SIArt.Size = new Size(65, 20);
             this.num_SIArt.TabIndex = 20;
@@ -624,7 +624,7 @@ this.num_SIArt.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             // num_psd
             // 
             this.num_psd.Location = new Point(80, 77);
-this.num_psd.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.num_psd.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.num_psd.Name = "num_psd";
             this.num_psd.Size = new Size(65, 20);
             this.num_psd.TabIndex = 22;
@@ -854,7 +854,7 @@ this.num_psd.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             // num_Sensitivity
             // 
             this.num_Sensitivity.Location = new Point(80, 165);
-this.num_Sensitivity.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
+            this.num_Sensitivity.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
             this.num_Sensitivity.Name = "num_Sensitivity";
             this.num_Sensitivity.Size = new Size(65, 20);
             this.num_Sensitivity.TabIndex = 44;
@@ -883,7 +883,7 @@ this.num_Sensitivity.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
             // num_nValue
             // 
             this.num_nValue.Location = new Point(90, 23);
-this.num_nValue.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
+            this.num_nValue.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
             this.num_nValue.Name = "num_nValue";
             this.num_nValue.Size = new Size(55, 20);
             this.num_nValue.TabIndex = 47;
@@ -900,7 +900,7 @@ this.num_nValue.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
             // num_JamDuration
             // 
             this.num_JamDuration.Location = new Point(90, 50);
-this.num_JamDuration.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.num_JamDuration.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
             this.num_JamDuration.Name = "num_JamDuration";
             this.num_JamDuration.Size = new Size(55, 20);
             this.num_JamDuration.TabIndex = 49;
@@ -910,8 +910,8 @@ this.num_JamDuration.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
             this.txt_Values.Location = new Point(180, 365);
             this.txt_Values.Name = "txt_Values";
             this.txt_Values.Size = new Size(160, 75);
-this.txt_Values.Multiline = true;
-this.txt_Values.ReadOnly = true;
+            this.txt_Values.Multiline = true;
+            this.txt_Values.ReadOnly = true;
             this.txt_Values.TabIndex = 50;
             // 
             // tm
