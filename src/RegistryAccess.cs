@@ -442,7 +442,7 @@ namespace PrideVo
             Console.WriteLine(nw);
             // Since the flags occupy separate bits, each + acts like a bitwise OR only while no
             // two settings share a bit.
-            SUM = (int)settings.SIAP + (int)settings.SIArt + (int)settings.psd + nk + nw + na + nb;
+            SUM = settings.SIAP + settings.SIArt + settings.psd + nk + nw + na + nb;
         }
 
 
