@@ -76,18 +76,18 @@ namespace PrideVo
         /// </summary>
         public void getRegistryValue()
         {
-            String CurrentEnumCOMNCKeyPath = @"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Enum\USB\";
+            String UsbEnumKeyPath = @"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Enum\USB\";
             String MI_00 = "VID_" + deviceVid + "&PID_" + devicePid + "&Mi_00" + @"\" + deviceSerialNum + @"_00\Device Parameters\";
-            String MI_01 = "VID_" + deviceVid + "&PID_" + devicePid + @"\" + deviceSerialNum + @"\Device Parameters\";
+            String MI_NONE = "VID_" + deviceVid + "&PID_" + devicePid + @"\" + deviceSerialNum + @"\Device Parameters\";
             // Cleared first so a value from an earlier lookup is never kept when both lookups
             // fail.
             registryValue = null;
 
             try {
-                registryValue = (String)Registry.GetValue(CurrentEnumCOMNCKeyPath + MI_00, "PortName", null);
+                registryValue = (String)Registry.GetValue(UsbEnumKeyPath + MI_00, "PortName", null);
 
                 if (registryValue == null) {
-                    registryValue = (String)Registry.GetValue(CurrentEnumCOMNCKeyPath + MI_01, "PortName", null);
+                    registryValue = (String)Registry.GetValue(UsbEnumKeyPath + MI_NONE, "PortName", null);
                 }
 
             }
@@ -95,7 +95,7 @@ namespace PrideVo
                 // If the first lookup throws, the second key is still tried; a failure there is
                 // ignored and registryValue stays null.
                 try {
-                    registryValue = (String)Registry.GetValue(CurrentEnumCOMNCKeyPath + MI_01, "PortName", null);
+                    registryValue = (String)Registry.GetValue(UsbEnumKeyPath + MI_NONE, "PortName", null);
                 }
                 catch {
 
