@@ -30,7 +30,7 @@ namespace PrideVo
         [DllImport(targetDLL, EntryPoint =
             "CP210x_GetDeviceSerialNumber", CharSet = CharSet.Ansi)]
         public static extern int getSerialNum([In, Out] IntPtr deviceHandle, [In, Out] 
-            StringBuilder Product, [In, Out] ref byte length, [In, Out] bool ConvertToASCII);
+            StringBuilder serialNumber, [In, Out] ref byte length, [In, Out] bool ConvertToASCII);
 
         /// <summary>
         /// deviceNumb is an index below the count from getNumDevices.
