@@ -9,7 +9,7 @@ namespace PrideVo
         private static string productNameLI = "RALVONEX";
         private static string productNameSPT = "Laser ShifterPro";
         private static string shortProductNameLI = "SPD";
-        private static string shortProductNameSPR = "LSP";
+        private static string shortProductNameSPT = "LSP";
         private static string appNameLI = "RALVONEX Communicator";
         private static string appNameSPT = "ShifterPro Tools";
         /// <summary>
@@ -39,7 +39,7 @@ namespace PrideVo
             if (appBuild == "PRIDEVO")
                 return shortProductNameLI;
             else
-                return shortProductNameSPR;
+                return shortProductNameSPT;
         }
 
         public static string getAppNameVersion()
