@@ -12,7 +12,7 @@ namespace PrideVo
             // Returns true if at least one of these hosts answers within 1000 ms.
             string[] hostURLs = { "www.google.com", "www.microsoft.com", "www.facebook.com" };
             Ping ping = new Ping();
-            int nb = 0;
+            int failedHosts = 0;
 
             try
             {
@@ -20,12 +20,12 @@ namespace PrideVo
                 {
                     if (ping.Send(host, 1000).Status != IPStatus.Success)
                     {
-                        nb += 1;
+                        failedHosts += 1;
                     }
 
-                    // nb counts failures so far, so connected equals false only when every host up
-                    // to this point has failed.
-                    if (nb == hostURLs.Length)
+                    // failedHosts counts failures so far, so connected equals false only when every
+                    // host up to this point has failed.
+                    if (failedHosts == hostURLs.Length)
                         connected = false;
                     else
                         connected = true;
